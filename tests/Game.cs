@@ -41,6 +41,15 @@ public static class Game {
 		});
 	}
 
+	// Presses a lock's buttons, Push1 to Push4 for the letters a to d, then its OnEnter.
+	public static string Code (string type, string letters)
+	{
+		foreach (char letter in letters) {
+			Play (type + ".Push" + (letter - 'a' + 1));
+		}
+		return Play (type + ".OnEnter");
+	}
+
 	static string Capture (Action run)
 	{
 		TextWriter console = Console.Out;

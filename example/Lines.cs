@@ -54,7 +54,7 @@ public static class Lines {
 		}
 		for (int i = 1; i < names.Length - 1; i++) {
 			target = Member (target, names [i]).GetValue (target);
-			if (Show (target) == "null") {
+			if (Missing (target)) {
 				Console.WriteLine (path + " = null");
 				return;
 			}
@@ -71,11 +71,14 @@ public static class Lines {
 			}
 			method.Invoke (target, args);
 		}
-		else if (rest == null) {
-			Console.WriteLine (path + " = " + Show (Member (target, last).GetValue (target)));
-		}
 		else {
-			Member (target, last).SetValue (target, Value (rest, Member (target, last).Type));
+			Field member = Member (target, last);
+			if (rest == null) {
+				Console.WriteLine (path + " = " + Show (member.GetValue (target)));
+			}
+			else {
+				member.SetValue (target, Value (rest, member.Type));
+			}
 		}
 	}
 
@@ -107,15 +110,20 @@ public static class Lines {
 		return Convert.ChangeType (text, type, CultureInfo.InvariantCulture);
 	}
 
+	// Nothing there, or an object already destroyed.
+	static bool Missing (object value)
+	{
+		return value is UnityEngine.Object ? !(UnityEngine.Object) value : value == null;
+	}
+
 	// Arrays print their items separated by spaces; a destroyed or missing object prints null.
 	public static string Show (object value)
 	{
-		if (value is UnityEngine.Object) {
-			UnityEngine.Object obj = (UnityEngine.Object) value;
-			return obj ? obj.name : "null";
-		}
-		if (value == null) {
+		if (Missing (value)) {
 			return "null";
+		}
+		if (value is UnityEngine.Object) {
+			return ((UnityEngine.Object) value).name;
 		}
 		if (value is Array) {
 			return string.Join (" ", ((Array) value).Cast<object> ().Select (Show));

@@ -80,7 +80,7 @@ public static class Scenes {
 		View ("kinobox", typeof (Kinobox), "kinob1", "kinob2", "kinob3", "kinob4", "kinob5", "item11");
 		View ("kinoboxa", null);
 		View ("kinobz", typeof (Kinobz));
-		View ("kinobz2", null);
+		View ("kinobz2", typeof (Kinobox), "item11");
 		View ("scene8", typeof (Scene8), "yasia", "yasi1a");
 		View ("yasi1", typeof (Scene8), "yasia", "yasi1a");
 		View ("yasi2", typeof (Yasi), "item12");

@@ -242,6 +242,8 @@ public class PuzzleTests {
 		Assert.Equal ("I can not take it yet.", Shown);
 		Game.Play ("Item.OnClickIcon icon0", "Kinobox.OnUseKinob3", "Item.OnClickIcon icon1", "Kinobox.OnUseKinob1", "Item.OnClickIcon icon2", "Kinobox.OnUseKinob5", "Item.OnClickIcon icon3", "Kinobox.OnUseKinob2");
 		Assert.False (Global.instance.ta4);
+		Game.Play ("MoveMethod.GotoKinoboxa", "MoveMethod.GotoKinobox");
+		Assert.False (Game.Find<Kinobox> ().kinob3);
 		Game.Play ("Item.OnClickIcon icon4", "Kinobox.OnUseKinob4");
 		Assert.True (Global.instance.ta4);
 		Game.Play ("wait 0.8");
@@ -249,10 +251,11 @@ public class PuzzleTests {
 		Game.Play ("wait 0.8");
 		Assert.Equal ("kinobz2", Game.View);
 
-		Game.Play ("Move.OnMove kinobox", "Kinobox.OnGetItem11");
-		Assert.False (Game.Find<Kinobox> ().kinob3);
-		Assert.False (Game.Find<Kinobox> ().item11);
+		Game.Play ("Kinobox.OnGetItem11");
 		Assert.Equal ("11 -1 -1 -1 -1", Game.Positions);
+		Game.Play ("MoveMethod.GotoKinobox");
+		Assert.Equal ("kinobz2", Game.View);
+		Assert.False (Game.Find<Kinobox> ().item11);
 	}
 
 	[Fact]

@@ -20,7 +20,8 @@ public class Cornbox : MonoBehaviour {//トウモロコシの畑
 
 
 	/// <summary>
-	/// Every scene entry resets the switches to off and marks off as correct for 1, 4, 5, 6 and 8.
+	/// Every scene entry resets the switches to off and their flags to match: off is correct for 1,
+	/// 4, 5, 6 and 8, wrong for the rest.
 	/// </summary>
 	void Awake(){
 		sw1.SetActive (false);
@@ -38,6 +39,11 @@ public class Cornbox : MonoBehaviour {//トウモロコシの畑
 		Global.instance.s5 = true;
 		Global.instance.s6 = true;
 		Global.instance.s8 = true;
+		Global.instance.s2 = false;
+		Global.instance.s3 = false;
+		Global.instance.s7 = false;
+		Global.instance.s9 = false;
+		Global.instance.s10 = false;
 	}//Awake()
 
 

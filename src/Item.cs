@@ -272,8 +272,8 @@ public class Item : MonoBehaviour
             //Return to not selected condition
             OnDeselect();
 
-            // Left set without calling OnView, so the next OnView skips destroying the old panel.
-            getFlag = true;
+            // No panel is shown here, so the next OnView still replaces the open one.
+            getFlag = false;
 
             //Save
             Global.instance.OnSave();

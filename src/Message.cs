@@ -18,6 +18,7 @@ public class Message : MonoBehaviour {
 		}
 
 		message.SetActive (true);
+		CancelInvoke ();
 		Invoke ("OnClose",secound);
 
 
@@ -34,6 +35,7 @@ public class Message : MonoBehaviour {
 		}
 
 		message.SetActive (true);
+		CancelInvoke ();
 	}
 
 	public void OnClose ()
@@ -41,8 +43,7 @@ public class Message : MonoBehaviour {
 		// This hides this component's own GameObject, not the "message" field, so the two must be
 		// the same object for show and hide to match.
 		gameObject.SetActive (false);
-		// Cancels any timer still pending, so a timer left from an earlier message cannot close a
-		// later one.
+		// Cancels the timer still pending when the message is closed before it fires.
 		CancelInvoke ();
 	}
 

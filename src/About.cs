@@ -57,9 +57,8 @@ public class About : MonoBehaviour {
 	/// 9.
 	/// </summary>
 	public void OnUseItem7() {//ボイスコーダー
-		int index = 7;
-		if (item.selected == index) {
-			item.OnUse (index);
+		if (item.selected == 7) {
+			item.OnUse (7);
 			item.OnUse (8);
 			item.OnGet (9);
 			Destroy (this.gameObject);
@@ -67,8 +66,7 @@ public class About : MonoBehaviour {
 	}
 
 	public void OnUseItem8() {//カセットテープ
-		int index = 8;
-		if (item.selected == index) {
+		if (item.selected == 8) {
 			item.OnUse (7);
 			item.OnUse (8);
 			item.OnGet (9);

@@ -56,11 +56,9 @@ public class AdMobManager : MonoBehaviour
 	//バナー
 	public void RequestBanner()
 	{
-		// The Android ID is used on every platform; the iOS IDs are never read.
-		string adUnitId = android_BannerID;
-
 		// バナーを作成
-		bannerView = new GoogleMobileAds.Api.BannerView (adUnitId, GoogleMobileAds.Api.AdSize.SmartBanner, GoogleMobileAds.Api.AdPosition.Bottom);
+		// The Android ID is used on every platform; the iOS IDs are never read.
+		bannerView = new GoogleMobileAds.Api.BannerView (android_BannerID, GoogleMobileAds.Api.AdSize.SmartBanner, GoogleMobileAds.Api.AdPosition.Bottom);
 
 		// テストデバイスにiOSシミュレータとデバイスのデバイスIDを指定し、AdRequestを作成
 		GoogleMobileAds.Api.AdRequest adRequest = new GoogleMobileAds.Api.AdRequest.Builder()
@@ -83,10 +81,8 @@ public class AdMobManager : MonoBehaviour
 	//バナー
 	public void RequestBanner2()
 	{
-		string adUnitId = android_BannerID;
-
 		// バナーを作成
-		bannerView2 = new GoogleMobileAds.Api.BannerView (adUnitId, GoogleMobileAds.Api.AdSize.MediumRectangle, GoogleMobileAds.Api.AdPosition.Bottom);
+		bannerView2 = new GoogleMobileAds.Api.BannerView (android_BannerID, GoogleMobileAds.Api.AdSize.MediumRectangle, GoogleMobileAds.Api.AdPosition.Bottom);
 
 		// テストデバイスにiOSシミュレータとデバイスのデバイスIDを指定し、AdRequestを作成
 		GoogleMobileAds.Api.AdRequest adRequest = new GoogleMobileAds.Api.AdRequest.Builder()
@@ -108,10 +104,8 @@ public class AdMobManager : MonoBehaviour
 	//インタースティシャル
 	public void RequestInterstitial()
 	{
-		string adUnitId = android_InterstitialID;
-
 		// インタースティシャル広告を作成
-		interstitialAd = new GoogleMobileAds.Api.InterstitialAd (adUnitId);
+		interstitialAd = new GoogleMobileAds.Api.InterstitialAd (android_InterstitialID);
 
 		// テストデバイスにiOSシミュレータとデバイスのデバイスIDを指定し、AdRequestを作成
 		GoogleMobileAds.Api.AdRequest adRequest = new GoogleMobileAds.Api.AdRequest.Builder()

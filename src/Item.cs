@@ -103,9 +103,8 @@ public class Item : MonoBehaviour
                 list[i].SetActive( false );
             } else {
                 //Associate if there is the item
-                Sprite sprite = Resources.Load<Sprite>( "icons/icon" + Global.instance.positions[i] );
                 // Sprites load from Resources/icons/iconN, where N is the item number.
-                images[i].sprite = sprite;
+                images[i].sprite = Resources.Load<Sprite>( "icons/icon" + Global.instance.positions[i] );
             }
         }
 
@@ -129,8 +128,7 @@ public class Item : MonoBehaviour
                 if( Global.instance.positions[i] == selected ) {
                     // Uses the Image on the icon root, while the item picture is the child
                     // "Image"; the frame sprite is swapped to show selection.
-                    Image image = list[i].GetComponent<Image>();
-                    image.sprite = notSelectedImage;
+                    list[i].GetComponent<Image>().sprite = notSelectedImage;
                     selected = -1;
                     break;
                 }
@@ -204,8 +202,7 @@ public class Item : MonoBehaviour
                 // no icon.
                 if( Global.instance.positions[i] == -1 ) {
                     Global.instance.positions[i] = itemNumber;
-                    Sprite sprite = Resources.Load<Sprite>( "icons/icon" + itemNumber );
-                    images[i].sprite = sprite;
+                    images[i].sprite = Resources.Load<Sprite>( "icons/icon" + itemNumber );
                     list[i].SetActive( true );
                     break;
                 }
@@ -254,8 +251,7 @@ public class Item : MonoBehaviour
             for( int i = 0; i < Global.instance.positions.Length; i++ ) {
                 if( Global.instance.positions[i] == -1 ) {
                     Global.instance.positions[i] = itemNumber;
-                    Sprite sprite = Resources.Load<Sprite>( "icons/icon" + itemNumber );
-                    images[i].sprite = sprite;
+                    images[i].sprite = Resources.Load<Sprite>( "icons/icon" + itemNumber );
                     list[i].SetActive( true );
                     break;
                 }

@@ -32,8 +32,7 @@ public class Splash : MonoBehaviour {
         variationOUT = 1 / secondsOUT;
         // Fade-out starts on a timer, not when alpha reaches 1; alpha is not clamped and can pass
         // 1, which delays the fade-out.
-        float invokeTime = secondsIN + delay;
-        Invoke("FadeOut", invokeTime);
+        Invoke("FadeOut", secondsIN + delay);
 
         // Starts loading the interstitial early so it can be ready later.
         AdMobManager.instance.RequestInterstitial();

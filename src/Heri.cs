@@ -56,8 +56,8 @@ public class Heri : MonoBehaviour {
     // ---
     void Start()
     {
-        // presentScene still names the scene before this one here, so it decides which step of the
-        // cutscene to continue.
+        // presentScene already names this view here, so it decides which step of the cutscene to
+        // continue.
         AudioManager.instance.PlaySE( 13 );
 
         // シーン移動前が「heri5」なら4.スプレーかきかけページを削除して6.スプレーかきかけ完了ページに移動

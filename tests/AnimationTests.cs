@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 24: flip-books, punches and fades.
+// Flip-books, punches and fades.
 public class AnimationTests {
 
 	// The sprites the image shows over the seconds, each change once.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 22 and 23: the helicopter scenes, the Ending and End scenes.
+// The helicopter scenes, the Ending and End scenes.
 public class EndingTests {
 
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 5 to 7: the inventory bar, the description popup and messages.
+// The inventory bar, the description popup and messages.
 public class InventoryTests {
 
 	static Sprite Frame (string icon)

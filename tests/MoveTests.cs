@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using Xunit;
 
-// Job 4: moving between views, their music and their gates.
+// Moving between views, their music and their gates.
 public class MoveTests {
 
 	static string Go (string method)

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 9 to 21: the areas of the island and their puzzles.
+// The areas of the island and their puzzles.
 public class PuzzleTests {
 
 	static string Shown {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 3: boot, new game, continue.
+// Boot, new game, continue.
 public class StartTests {
 
 	[Fact]

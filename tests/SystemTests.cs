@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 8, 25 and 26: the settings window, sound and ads.
+// The settings window, sound and ads.
 public class SystemTests {
 
 	[Fact]
